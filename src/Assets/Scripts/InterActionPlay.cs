@@ -1,0 +1,5 @@
+using UnityEngine;
+public class InterActionPlay : InterActionController
+{
+    public void ActionPlay() { Stop(); Action(); }
+}

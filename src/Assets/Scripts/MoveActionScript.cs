@@ -1,0 +1,5 @@
+using UnityEngine;
+public class MoveActionScript : MonoBehaviour
+{
+    public Vector3 vMoveTargetPosition;
+}
