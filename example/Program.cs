@@ -30,3 +30,22 @@ while (Time.time < 5.5f) { Time.Frame(0.5f); }
 Console.WriteLine($"ending: robot {robot.localPosition} on {robot.parent.name}, postcard {card.transform.localPosition}, UFO 2 {ending.UFOState[1].activeSelf}, decos {ending.Deco1.activeSelf} {ending.Deco2.activeSelf} {ending.Deco3.activeSelf}");
 scene.SendMessage("Btn_Title");
 Console.WriteLine($"title: prolog {main.PrologScene.activeSelf}, head in {head.parent.name}, robot in {robot.parent.name} at {robot.localPosition}");
+foreach (var name in new[] { "Tree", "Rock" })
+{
+    var o = new GameObject(name);
+    var t = o.transform;
+    t.localPosition = Vector3.one * 3;
+    o.AddComponent<AudioSource>();
+    o.AddComponent<MoveActionScript>();
+    o.AddComponent<InterActionController>();
+    o.AddComponent<tk2dUIItem>();
+    var move = o.AddComponent<ObjectMove>();
+    move.StartCoroutine(move.SuchTag());
+    Time.Frame(0.1f);
+    Console.Write($"{name}: tagged at {t.localPosition}");
+    Time.Frame(1);
+    t.localPosition = Vector3.zero;
+    o.SendMessage("UpItem", move.BGObject);
+    Time.Frame(0.1f);
+    Console.WriteLine($", released at {t.localPosition}");
+}
