@@ -44,7 +44,7 @@ public class EndingManager : MonoBehaviour
     IEnumerator Ending()
     {
         t_Robot = MonoSingleton<MainManager>.inst.FixRobot;
-        t_Robot.parent = EndingUFO.transform;
+        t_Robot.parent = EndingUFO;
         t_Robot.localRotation = Quaternion.identity;
         t_Robot.localPosition = new Vector3(-0.5f, 0f, 50f);
         t_Robot.localScale = Vector3.one * 0.5f;
