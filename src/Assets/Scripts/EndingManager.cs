@@ -58,7 +58,6 @@ public class EndingManager : MonoBehaviour
         yield return new WaitForSeconds(2f);
         MonoSingleton<MainManager>.inst.RobotTouch();
         Btn_GoTitle.SetActive(true);
-        yield break;
     }
 
     void Btn_Title()
